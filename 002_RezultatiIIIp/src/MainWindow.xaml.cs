@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -21,6 +22,22 @@ namespace Rezultati_IIIp
             listView1.SelectedValuePath = "Tekma";
 
             PopuniTrenutneRezultate();
+        }
+
+        private void PopuniTrenutneRezultate()
+        {
+            listView1.ItemsSource = rdc.Tekme
+                .OrderBy(t => t.Pocetak)
+                .AsEnumerable()
+                .Select(t => new
+                {
+                    Tekma = t.Id,
+                    t.Domacin,
+                    t.Gost,
+                    Rezultat = t.GoloviDomacin + " : " + t.GoloviGost,
+                    Minut = dajMinut(t.Pocetak)
+                })
+                .ToList();
         }
 
         private string dajMinut( DateTime u )
