@@ -83,16 +83,22 @@ namespace II_kolokvijum___popravni
         private void button2_Click(object sender, RoutedEventArgs e)
         {
             this.listBox2.Items.Clear();
+            double prag;
+            if (!double.TryParse(this.textBox5.Text, out prag))
+            {
+                System.Windows.MessageBox.Show("Pogresan unos!");
+                return;
+            }
             if (comboBox1.SelectedIndex == 0)
             {
-                foreach (var student in binarnoStablo.VratiEnumeratorPremaSelekciji(x => x.BrojPoena >= (double.Parse(this.textBox5.Text) / 2)))
+                foreach (var student in binarnoStablo.VratiEnumeratorPremaSelekciji(x => x.BrojPoena >= (prag / 2)))
                 {
                     this.listBox2.Items.Add(student);
                 }
             }
             else if (comboBox1.SelectedIndex == 1)
             {
-                foreach (var student in binarnoStablo.VratiEnumeratorPremaSelekciji(x => x.BrojPoena < (double.Parse(this.textBox5.Text) / 2)
+                foreach (var student in binarnoStablo.VratiEnumeratorPremaSelekciji(x => x.BrojPoena < (prag / 2)
                     && (x.DatumRodjenja.Year == 1991 || x.DatumRodjenja.Year == 1992)).OrderByDescending(x => x))
                 {
                     this.listBox2.Items.Add(student);
